@@ -36,7 +36,7 @@ namespace WebBiblioteca.Controllers
             ViewBag.idEstante = new SelectList(new BBiblioteca().obtenerEstante(), "id", "Estante");
             ViewBag.idLibrero = new SelectList(new BBiblioteca().obtenerLibrero(), "id", "Librero");
             ViewBag.idPosicion = new SelectList(new BBiblioteca().obtenerPosicion(), "id", "Posicion");
-            return PartialView("~/Views/Home/_Aregar.cshtml");
+            return PartialView("~/Views/Home/_Agregar.cshtml");
         }
 
         [HttpPost]
